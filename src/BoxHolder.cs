@@ -125,9 +125,8 @@ public class BoxHolder : MonoBehaviour {
 			     iTween.MoveTo(preBox.gameObject, iTween.Hash("x", transform.position.x, "y", transform.position.y, "time", 0.25f));
 		}
 
-		// Reads this holder's box, not the moving tile, so it throws if this cell's box is null,
-		// for example on a wall or tunnel cell after Init.
-		Debug.Log("movingBox:" + box.name);
+		// Logs the moving tile, since this holder's box is null on the tunnel cell of the first pass.
+		Debug.Log("movingBox:" + preBox.name);
 
 		if(!IsSpecialBox(nextBox.GetComponent<BoxHolder>().type)){
 			nextBox.GetComponent<BoxHolder>().type = BoxType.Number;
