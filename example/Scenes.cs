@@ -50,14 +50,55 @@ public static class Scenes {
 	}
 
 	/// <summary>
+	/// A database of five items, a character that EquipItems dresses in two of them, a button that
+	/// equips a random one, a slot per equipment slot and four storage slots.
+	/// </summary>
+	public static void Inventory () {
+		InvDatabase database = new GameObject("Database").AddComponent<InvDatabase>();
+		string[] names = { "Helmet", "Armour", "Sword", "Axe", "Buckler" };
+		InvBaseItem.Slot[] slots = { InvBaseItem.Slot.Head, InvBaseItem.Slot.Body, InvBaseItem.Slot.Weapon, InvBaseItem.Slot.Weapon, InvBaseItem.Slot.Shield };
+		for (int i = 0; i < names.Length; i++) {
+			GameObject prefab = new GameObject(names[i]);
+			prefab.transform.parent = database.transform;
+			database.items.Add(new InvBaseItem { slot = slots[i], minItemLevel = i + 1, maxItemLevel = i + 5, attachment = prefab });
+		}
+
+		GameObject character = new GameObject("Character");
+		InvEquipment equipment = character.AddComponent<InvEquipment>();
+		character.AddComponent<EquipItems>().itemIDs = new[] { 0, 2 };
+		new GameObject("EquipButton").AddComponent<EquipRandomItem>().equipment = equipment;
+		foreach (InvBaseItem.Slot slot in Enum.GetValues(typeof(InvBaseItem.Slot))) {
+			if (slot == InvBaseItem.Slot.None) continue;
+			GameObject point = new GameObject(slot + "Point");
+			point.transform.parent = character.transform;
+			point.AddComponent<InvAttachmentPoint>().slot = slot;
+			UIEquipmentSlot button = new GameObject(slot.ToString()).AddComponent<UIEquipmentSlot>();
+			button.equipment = equipment;
+			button.slot = slot;
+		}
+
+		UIItemStorage storage = new GameObject("Storage").AddComponent<UIItemStorage>();
+		storage.maxItemCount = 4;
+		storage.Replace(0, new InvGameItem(3, database.items[3]) { itemLevel = 4 });
+		storage.Replace(1, new InvGameItem(4, database.items[4]) { itemLevel = 5 });
+		for (int i = 0; i < storage.maxItemCount; i++) {
+			UIStorageSlot button = new GameObject("Storage" + i).AddComponent<UIStorageSlot>();
+			button.storage = storage;
+			button.slot = i;
+		}
+	}
+
+	/// <summary>
 	/// A swipe through TouchZone, as a finger pressed, moved and released.
 	/// </summary>
-	public static void Swipe (float dx, float dy) {
+	public static bool Swipe (float dx, float dy) {
 		GameObject touchZone = GameObject.Find("TouchZone");
+		if (touchZone == null) return false;
 		Input.mousePosition = new Vector3(200f, 200f, 0f);
 		touchZone.SendMessage("OnMouseDown");
 		Input.mousePosition = new Vector3(200f + dx, 200f + dy, 0f);
 		touchZone.SendMessage("OnMouseUp");
+		return true;
 	}
 
 	/// <summary>
