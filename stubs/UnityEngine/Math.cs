@@ -22,8 +22,6 @@ namespace UnityEngine {
 		}
 
 		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { return a + (b - a) * t; }
-
-		public override string ToString () { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion {
@@ -71,7 +69,5 @@ namespace UnityEngine {
 		/// From min up to, but not including, max.
 		/// </summary>
 		public static int Range (int min, int max) { return min < max ? random.Next(min, max) : min; }
-
-		public static float Range (float min, float max) { return min + (float)random.NextDouble() * (max - min); }
 	}
 }
