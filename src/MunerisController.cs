@@ -15,9 +15,10 @@ public class MunerisController : MonoBehaviour, IMunerisCallback, ITakeoverCallb
 
 	// Use this for initialization
 	void Awake () {
-		// A later copy, such as one from reloading the scene, destroys itself so only the first
-		// instance keeps the callback registration.
+		// A later copy, such as one from reloading the scene, hands its scene's GameController to
+		// the first instance and destroys itself, so only the first keeps the callback registration.
 		if(_instance != null) {
+			_instance.controller = controller;
 			Destroy(gameObject);
 			return;
 		}

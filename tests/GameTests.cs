@@ -151,6 +151,7 @@ public class GameTests : World {
 
 		Assert.Same(first, MunerisController._instance);
 		Assert.True(first != null);
+		Assert.Same(Controller, first.controller);
 		Assert.Equal(1, Reports("gamelaunch"));
 		Object.Destroy(first.gameObject);
 		Assert.Null(GameObject.Find("MunerisController"));

@@ -56,6 +56,7 @@ namespace UnityEngine {
 	public static class Application {
 		internal static List<GameObject> objects = new List<GameObject>();
 		internal static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+		internal static List<MonoBehaviour> waking;
 		static string pendingLevel;
 
 		/// <summary>
@@ -67,7 +68,7 @@ namespace UnityEngine {
 
 		/// <summary>
 		/// At the end of the frame, destroys every object not kept by DontDestroyOnLoad and builds
-		/// the named scene.
+		/// the named scene, then calls Awake on it, so its public fields are set by then.
 		/// </summary>
 		public static void LoadLevel (string name) { pendingLevel = name; }
 
@@ -92,7 +93,10 @@ namespace UnityEngine {
 					pendingLevel = null;
 					foreach (GameObject go in objects.FindAll(o => !o.kept && o.transform.parent == null)) Object.Destroy(go);
 					loadedLevelName = level;
+					waking = new List<MonoBehaviour>();
 					scenes[level]();
+					foreach (MonoBehaviour b in waking) if (!b.destroyed) GameObject.Call(b, "Awake", null);
+					waking = null;
 				}
 			}
 		}
