@@ -1,5 +1,5 @@
 // Stand-in for the service SDK's virtual store types. The store answers unpaid: nothing here delivers
-// a product message or a purchase; each type only keeps what it is made with.
+// a product message or a purchase; each type keeps, of what it is made with, what is read.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,22 +7,15 @@ using System.Collections.Generic;
 namespace Muneris.VirtualStore {
 
 	public class ProductMessage {
-		public string ObjectId { get; private set; }
-		public string Source { get; private set; }
-		public Hashtable Cargo { get; private set; }
-		public Attachment Attachment { get; private set; }
-		public Hashtable Data { get; private set; }
 		public long CreateDate { get; private set; }
 		public long ExpireDate { get; private set; }
 		public MessageType MsgType { get; private set; }
 		public string MsgId { get; private set; }
 		public List<ProductPackageBundle> ProductPackageBundles { get; private set; }
-		public string PackageId { get; private set; }
 
 		public ProductMessage (string objectId, string source, Hashtable cargo, Attachment attachment, Hashtable data, long createDate, long expireDate,
 				MessageType msgType, string msgId, List<ProductPackageBundle> productPackageBundles, string packageId) {
-			ObjectId = objectId; Source = source; Cargo = cargo; Attachment = attachment; Data = data; CreateDate = createDate; ExpireDate = expireDate;
-			MsgType = msgType; MsgId = msgId; ProductPackageBundles = productPackageBundles; PackageId = packageId;
+			CreateDate = createDate; ExpireDate = expireDate; MsgType = msgType; MsgId = msgId; ProductPackageBundles = productPackageBundles;
 		}
 	}
 
@@ -40,46 +33,30 @@ namespace Muneris.VirtualStore {
 		public string Description { get; private set; }
 		public Hashtable Cargo { get; private set; }
 		public ProductType ProductType { get; private set; }
-		public string ObjectId { get; private set; }
 
 		public Product (Uri image, string productId, string name, string description, Hashtable cargo, ProductType productType, string objectId) {
-			Image = image; ProductId = productId; Name = name; Description = description; Cargo = cargo; ProductType = productType; ObjectId = objectId;
+			Image = image; ProductId = productId; Name = name; Description = description; Cargo = cargo; ProductType = productType;
 		}
 	}
 
 	public class ProductPackage {
-		public long? Duration { get; private set; }
 		public string PackageId { get; private set; }
-		public string Name { get; private set; }
-		public string Description { get; private set; }
 		public Uri Image { get; private set; }
-		public Hashtable Cargo { get; private set; }
 		public List<ProductPackageBundle> ProductPackageBundles { get; private set; }
-		public string Price { get; private set; }
 		public AppStoreInfo AppStoreInfo { get; private set; }
 		public bool? Visible { get; private set; }
-		public Hashtable Flags { get; private set; }
-		public string Section { get; private set; }
 		public int? Order { get; private set; }
-		public string ObjectId { get; private set; }
-		public bool? VirtualQuantity { get; private set; }
 
 		public ProductPackage (long? duration, string packageId, string name, string description, Uri image, Hashtable cargo,
 				List<ProductPackageBundle> productPackageBundles, string price, AppStoreInfo appStoreInfo, bool? visible, Hashtable flags,
 				string section, int? order, string objectId, bool? virtualQuantity) {
-			Duration = duration; PackageId = packageId; Name = name; Description = description; Image = image; Cargo = cargo;
-			ProductPackageBundles = productPackageBundles; Price = price; AppStoreInfo = appStoreInfo; Visible = visible; Flags = flags;
-			Section = section; Order = order; ObjectId = objectId; VirtualQuantity = virtualQuantity;
+			PackageId = packageId; Image = image; ProductPackageBundles = productPackageBundles; AppStoreInfo = appStoreInfo; Visible = visible; Order = order;
 		}
 	}
 
 	public class Attachment {
-		public string Url { get; private set; }
-		public string Checksum { get; private set; }
-		public string FileName { get; private set; }
-		public Hashtable Cargo { get; private set; }
-
-		public Attachment (string url, string checksum, string fileName, Hashtable cargo) { Url = url; Checksum = checksum; FileName = fileName; Cargo = cargo; }
+		public Attachment (string url, string checksum, string fileName, Hashtable cargo) {
+		}
 	}
 
 	public class AppStoreInfo {
