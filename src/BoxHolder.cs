@@ -7,15 +7,15 @@ public class BoxHolder : MonoBehaviour {
 	public int column;
 	public BoxType type;
 	public Transform box;
-	private SpriteRenderer _boxRenederer;
+	private SpriteRenderer _boxRenderer;
 	private TextMesh _boxText;
 
 	public SpriteRenderer boxRenderer{
 		get{
-			if(!_boxRenederer){
-				_boxRenederer = box.GetComponent<SpriteRenderer>();
+			if(!_boxRenderer){
+				_boxRenderer = box.GetComponent<SpriteRenderer>();
 			}
-			return _boxRenederer;
+			return _boxRenderer;
 		}
 	}
 
@@ -76,7 +76,7 @@ public class BoxHolder : MonoBehaviour {
 		}
 		box = null;
 		_boxText = null;
-		_boxRenederer = null;
+		_boxRenderer = null;
 	}
 
 	//一般數字移動
@@ -85,7 +85,7 @@ public class BoxHolder : MonoBehaviour {
 
 		//這兩個都要設null 才能重新猜
 		_boxText = null;
-		_boxRenederer = null;
+		_boxRenderer = null;
 
 		iTween.MoveTo(box.gameObject, iTween.Hash("x", transform.position.x, "y", transform.position.y, "time", 0.5f));
 
@@ -104,7 +104,7 @@ public class BoxHolder : MonoBehaviour {
 
 		//這兩個都要設null 才能重新猜
 		nextBox.GetComponent<BoxHolder>()._boxText = null;
-		nextBox.GetComponent<BoxHolder>()._boxRenederer = null;
+		nextBox.GetComponent<BoxHolder>()._boxRenderer = null;
 
 		Hashtable h = new Hashtable();
 		if(isSetIn){
@@ -151,7 +151,7 @@ public class BoxHolder : MonoBehaviour {
 		nextHolder.box = box;
 		//這兩個都要設null 才能重新猜
 		nextHolder._boxText = null;
-		nextHolder._boxRenederer = null;
+		nextHolder._boxRenderer = null;
 		// A 0.05 second move toward this holder, the spring, then SpringNumber runs on nextHolder.
 		// That gives a total of 0.5 seconds, the same as SetNumber.
 		iTween.MoveTo(box.gameObject, iTween.Hash("x", transform.position.x, "y", transform.position.y, "time", 0.05f, "oncompletetarget", nextHolder.transform.gameObject, "oncomplete", "SpringNumber"));
