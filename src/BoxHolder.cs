@@ -61,7 +61,7 @@ public class BoxHolder : MonoBehaviour {
 			Destroy(box.gameObject);
 			box = null;
 			if(type != BoxType.None){
-				(GetComponent<SpriteRenderer>() as SpriteRenderer).sprite = BoxSprtie.GetItemSprite(type);
+				GetComponent<SpriteRenderer>().sprite = BoxSprtie.GetItemSprite(type);
 			}
 		}
 	}
@@ -186,7 +186,7 @@ public class BoxHolder : MonoBehaviour {
         Debug.Log ("Time of Flight: " + timeOfFlight);
 
         float Vx = projectileVelocity * Mathf.Cos(normalizedAngle);
-        float Vy = projectileVelocity * Mathf.Sin(normalizedAngle) - 9.7f * Mathf.Pow (timeOfFlight , 2) / (float)2;
+        float Vy = projectileVelocity * Mathf.Sin(normalizedAngle) - 9.7f * Mathf.Pow (timeOfFlight , 2) / 2;
         Vy = projectileVelocity * Mathf.Sin(normalizedAngle) - 9.7f * timeOfFlight;
         Transform projection = new GameObject().transform;
         projection.position = box.transform.position;
