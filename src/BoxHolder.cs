@@ -244,6 +244,6 @@ public class BoxHolder : MonoBehaviour {
 
 	public static bool IsSpecialBox(BoxType type){
 		// None and Number are the only ordinary types. Every other type counts as special.
-		return type == BoxType.None || type == BoxType.Number ? false : true;
+		return type != BoxType.None && type != BoxType.Number;
 	}
 }
